@@ -13,8 +13,14 @@ namespace RENBERIO.B2Next.Client.Connectors.ImportFromExcelTraceableIItem
         { return Core.containsINN(inn, lastDate, checkYearOnly);  }
 
         /// <summary>
-        /// Adds to the list shared through Core, once per application domain. getAllInns and
-        /// containsINNKPP see these entries only after containerINN has been touched. A bad date
+        /// Bound here for the same reason as containsINN: the list is filled before the lookup.
+        /// </summary>
+        public new static bool containsINNKPP(string inn, string kpp)
+        { return Core.containsINNKPP(inn, kpp); }
+
+        /// <summary>
+        /// Adds to the list shared through Core, once per application domain. Calls through
+        /// containerINN and its instances see these entries; Core's own may not. A bad date
         /// string here makes the type unusable, because the static constructor then throws.
         /// </summary>
         static containerINN()
