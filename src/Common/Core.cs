@@ -27,7 +27,7 @@ namespace RENBERIO.B2Next.Client.Connectors.Common
         public static bool containsINN(string inn, string lastDate, string checkYearOnly)
         {
             DateTime? dt = strParceDate(lastDate);
-            int Y = "true".Equals((checkYearOnly).ToLower()) ? dt.Value.Year : 0;
+            int Y = "true".Equals(checkYearOnly.ToLower()) ? dt.Value.Year : 0;
             var g = from w in INNs where inn.Equals(w.INN) select w;
             g = from a in g
                 where a.lastDate.HasValue ? Y > 0 ? a.lastDate.Value.Year >= Y : a.lastDate >= dt : true
@@ -45,8 +45,7 @@ namespace RENBERIO.B2Next.Client.Connectors.Common
         /// </summary>
         public static DateTime? strParceDate(string strDate)
         {
-            var date = DateTime.ParseExact(strDate, "dd.MM.yyyy", B2Next.Core.B2Culture.ClientCulture, System.Globalization.DateTimeStyles.None);
-            return date;
+            return DateTime.ParseExact(strDate, "dd.MM.yyyy", B2Next.Core.B2Culture.ClientCulture, System.Globalization.DateTimeStyles.None);
         }
     }
 }
