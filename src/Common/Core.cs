@@ -28,11 +28,11 @@ namespace RENBERIO.B2Next.Client.Connectors.Common
         {
             DateTime? dt = strParceDate(lastDate);
             int Y = "true".Equals(checkYearOnly.ToLower()) ? dt.Value.Year : 0;
-            var g = from w in INNs where inn.Equals(w.INN) select w;
-            g = from a in g
+            var matches = from w in INNs where inn.Equals(w.INN) select w;
+            matches = from a in matches
                 where a.lastDate.HasValue ? Y > 0 ? a.lastDate.Value.Year >= Y : a.lastDate >= dt : true
                 select a;
-            return g.Any();
+            return matches.Any();
         }
 
         public static bool containsINNKPP(string inn, string kpp)
